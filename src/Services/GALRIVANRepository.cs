@@ -1,0 +1,26 @@
+using Newtonsoft.Json;
+using RestSharp;
+using GALRIVAN.Models;
+using Xamarin.Essentials;
+
+namespace GALRIVAN.Services
+{
+    public class GALRIVANRepository : IRMBRepository
+    {
+        static readonly string ServiceUrl = "https://records.example:9393";
+
+        readonly RestClient client = new RestClient(ServiceUrl);
+
+        public GALRIVANModel CheckQRCode(string qr)
+        {
+            
+	        var request = new RestRequest("/archiveapplications/qr" , Method.POST);
+            request.AddJsonBody(new {data = qr});
+            IRestResponse response = client.Execute(request);
+            // The status code is not checked, so an error body is deserialized as if it were a
+            // certificate; an empty body yields null.
+            var deserializedData = JsonConvert.DeserializeObject<GALRIVANModel>(response.Content);
+            return deserializedData;
+        }
+    }
+}
