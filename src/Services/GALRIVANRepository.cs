@@ -7,7 +7,7 @@ namespace GALRIVAN.Services
 {
     public class GALRIVANRepository : IRMBRepository
     {
-        static readonly string ServiceUrl = "https://records.example:9393";
+        static readonly string ServiceUrl = System.Environment.GetEnvironmentVariable("RECORDS_URL") ?? "https://records.example:9393";
 
         readonly RestClient client = new RestClient(ServiceUrl);
 
