@@ -1,4 +1,4 @@
-// Xamarin's build makes this from Resources/; it does not run here.
+// Made from Resources/ by Xamarin's build, which does not run here.
 namespace GALRIVAN
 {
     public partial class Resource

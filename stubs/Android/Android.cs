@@ -85,7 +85,7 @@ namespace Android.App
 
     public class Activity : Context
     {
-        // The screen shown (the activity started last) and its views by id name.
+        // The screen shown and its views by id name.
         internal static Activity Current;
         internal readonly Dictionary<string, View> Views = new();
 
@@ -105,7 +105,7 @@ namespace Android.App
         // Inflates Resources/layout/NAME.xml, NAME and the ids as in the app's Resource class.
         public void SetContentView(int layoutResID)
         {
-            var resource = GetType().Assembly.GetType(GetType().Namespace + ".Resource");
+            var resource = Type.GetType(GetType().Namespace + ".Resource");
             var layout = resource.GetNestedType("Layout").GetFields().First(f => (int)f.GetValue(null) == layoutResID).Name;
             XNamespace android = "http://schemas.android.com/apk/res/android";
             foreach (var view in XDocument.Load(AppContext.BaseDirectory + "Resources/layout/" + layout + ".xml").Descendants("TextView"))
