@@ -102,7 +102,7 @@ namespace Android.App
             Current.OnCreate(null);
         }
 
-        // Inflates Resources/layout/NAME.xml, NAME and the ids as in the app's Resource class.
+        // Inflates Resources/layout/NAME.xml; NAME and the ids come from the app's Resource class.
         public void SetContentView(int layoutResID)
         {
             var resource = Type.GetType(GetType().Namespace + ".Resource");
