@@ -17,6 +17,10 @@ namespace GALRIVAN
         {
             base.OnCreate(savedInstanceState);
             var certificate = repository.CheckQRCode(Intent.GetStringExtra(Intent.ExtraText));
+            if (certificate == null)
+            {
+                return;
+            }
             StartActivity(new Intent(this, typeof(ViewQRData))
                 .PutExtra("Certificate_title", certificate.certificateType switch { 1 => "Regional Certificate", 2 => "Certificate of Origin", _ => null })
                 .PutExtra("certificateNumber", certificate.certificateNumber)

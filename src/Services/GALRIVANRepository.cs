@@ -17,8 +17,11 @@ namespace GALRIVAN.Services
 	        var request = new RestRequest("/archiveapplications/qr" , Method.POST);
             request.AddJsonBody(new {data = qr});
             IRestResponse response = client.Execute(request);
-            // The status code is not checked, so an error body is deserialized as if it were a
-            // certificate; an empty body yields null.
+            // An error status, or a request that failed, yields no certificate.
+            if (!response.IsSuccessful)
+            {
+                return null;
+            }
             var deserializedData = JsonConvert.DeserializeObject<GALRIVANModel>(response.Content);
             return deserializedData;
         }
