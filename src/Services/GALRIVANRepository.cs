@@ -22,8 +22,7 @@ namespace GALRIVAN.Services
             {
                 return null;
             }
-            var deserializedData = JsonConvert.DeserializeObject<GALRIVANModel>(response.Content);
-            return deserializedData;
+            return JsonConvert.DeserializeObject<GALRIVANModel>(response.Content);
         }
     }
 }
